@@ -37,6 +37,11 @@ namespace TestLogger
         {
 	        return m_normal_color;
 	    }
+
+	    public String name ()
+        {
+	        return m_name;
+	    }
     }
 
     /// <summary>

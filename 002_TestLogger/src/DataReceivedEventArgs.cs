@@ -11,4 +11,8 @@ namespace TestLogger
     }
     
     public delegate void DataReceivedHandler(object sender, DataReceivedEventArgs e);
+
+    public class DataReceivedEventArgs : System.EventArgs
+    {
+    }
 }
