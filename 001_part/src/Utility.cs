@@ -111,9 +111,8 @@ public sealed class Utility
     #region pvp rank list
     public static ulong pvp_unique_id(int char_id, int npc_id)
     {
-        // char_id must be non-negative: a negative int sign-extends when cast to ulong and
-        // overwrites the npc_id bits. For example, npc_id 3 and char_id 7 give 0x0000000300000007.
-        return (ulong)npc_id << 32 | (ulong)char_id;
+        // For example, npc_id 3 and char_id 7 give 0x0000000300000007.
+        return (ulong)npc_id << 32 | (uint)char_id;
     }
 
     public static int pvp_get_char_id_from_unique_id(ulong unique_id)
