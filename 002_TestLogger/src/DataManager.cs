@@ -117,7 +117,6 @@ namespace TestLogger
 	            return Color.Black;
 
             Color c = Color.Black;
-            LogChannelInfo channel_info = m_channel_info_list[channel_id - 1];
 
             switch (log_level)
             {
